@@ -8,7 +8,7 @@ var script = agent.AddComponent<moving>();
 script.target = new Transform[4];
 for (int i = 0; i < 4; i++)
 {
-    script.target[i] = new Transform { position = new Vector3(i, 0, 0) };
+    script.target[i] = new Transform { position = new Vector3(i, .5f, 0) };
 }
 agent.SendMessage("Start");
 agent.SendMessage("OnTriggerEnter", new GameObject { tag = "Untagged" }.AddComponent<Collider>());

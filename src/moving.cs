@@ -24,25 +24,25 @@ public class moving : MonoBehaviour
         {
             // Each waypoint sends the agent to the next and target[3] wraps to target[0], so
             // target needs four entries.
-            if (transform.position == target[0].position)
+            if (Vector3.Distance(transform.position, target[0].position) < 1)
             {
                 Debug.Log("1 par");
                 agent.SetDestination(target[1].position);
             }
 
-            if (transform.position == target[1].position)
+            if (Vector3.Distance(transform.position, target[1].position) < 1)
             {
                 Debug.Log("2 par");
                 agent.SetDestination(target[2].position);
             }
 
-            if (transform.position == target[2].position)
+            if (Vector3.Distance(transform.position, target[2].position) < 1)
             {
                 agent.SetDestination(target[3].position);
                 Debug.Log("3 par");
             }
 
-            if (transform.position == target[3].position)
+            if (Vector3.Distance(transform.position, target[3].position) < 1)
             {
                 agent.SetDestination(target[0].position);
                 Debug.Log("4 par");

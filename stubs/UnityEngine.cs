@@ -1,4 +1,5 @@
-// A plain stand-in for the Unity engine, which these machines lack: only the members the project calls.
+// A plain stand-in for the Unity engine: only the members the project calls.
+global using System.Numerics;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,8 +7,6 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    public record struct Vector3(float x, float y, float z);
-
     public class Transform
     {
         public Vector3 position;
@@ -28,7 +27,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
-        // Calls the method, private or not, on each component, as the engine calls a script.
+        // Calls the method, private or not, on each component, as the engine does.
         public void SendMessage(string methodName, object value = null)
         {
             foreach (var component in components)
@@ -55,12 +54,12 @@ namespace UnityEngine
         public void Play(string clip) => Console.WriteLine(gameObject.tag + " plays " + clip);
     }
 
-    // Reaches its destination in the next frame; stays put until one is set.
+    // Reaches its destination, on the ground, next frame; stays put until one is set.
     public class NavMeshAgent : Component
     {
         Vector3? destination;
 
-        public void SetDestination(Vector3 target) => destination = target;
+        public void SetDestination(Vector3 target) => destination = target with { Y = 0 };
 
         void Update() => transform.position = destination ?? transform.position;
     }
